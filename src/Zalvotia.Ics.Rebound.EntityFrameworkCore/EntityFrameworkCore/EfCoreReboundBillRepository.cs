@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.EntityFrameworkCore;
+using Zalvotia.Ics.Rebound.Bills;
+
+namespace Zalvotia.Ics.Rebound.EntityFrameworkCore;
+
+public class EfCoreReboundBillRepository : IReboundBillRepository
+{
+    private readonly ReboundDbContext _dbContext;
+
+    public EfCoreReboundBillRepository(ReboundDbContext dbContext)
+    {
+        _dbContext = dbContext;
+    }
+
+    public Task<List<ReboundBill>> GetListAsync(string billNo, string projectName)
+    {
+        IQueryable<ReboundBill> query = _dbContext.ReboundBills;
+        if (!string.IsNullOrEmpty(billNo))
+        {
+            query = query.Where(x => x.BillNo.Contains(billNo));
+        }
+        if (!string.IsNullOrEmpty(projectName))
+        {
+            query = query.Where(x => x.ProjectName.Contains(projectName));
+        }
+        return query.ToListAsync();
+    }
+
+    public Task<ReboundBill> GetByBillNoAsync(string billNo)
+    {
+        return _dbContext.ReboundBills.FirstOrDefaultAsync(x => x.BillNo == billNo);
+    }
+
+    public async Task SetIdUploadedAsync(string billNo, bool IsUploaded)
+    {
+        var bill = await GetByBillNoAsync(billNo);
+        if (bill == null)
+        {
+            return;
+        }
+        bill.IsUploaded = IsUploaded;
+        await _dbContext.SaveChangesAsync();
+    }
+}
