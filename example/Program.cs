@@ -20,7 +20,7 @@ if (await billRepository.GetByBillNoAsync("WT-2026-001") == null)
     dbContext.ReboundBills.Add(new ReboundBill(Guid.NewGuid(), null, "WT-2026-002", Guid.NewGuid(), "Bridge pier P4", "", false));
 }
 await dbContext.SaveChangesAsync();
-await billRepository.SetIdUploadedAsync("WT-2026-001", true);
+await billRepository.SetIsUploadedAsync("WT-2026-001", true);
 
 foreach (var bill in await billRepository.GetListAsync(null, null))
 {

@@ -34,14 +34,14 @@ public class EfCoreReboundBillRepository : IReboundBillRepository
         return _dbContext.ReboundBills.FirstOrDefaultAsync(x => x.BillNo == billNo);
     }
 
-    public async Task SetIdUploadedAsync(string billNo, bool IsUploaded)
+    public async Task SetIsUploadedAsync(string billNo, bool isUploaded)
     {
         var bill = await GetByBillNoAsync(billNo);
         if (bill == null)
         {
             return;
         }
-        bill.IsUploaded = IsUploaded;
+        bill.IsUploaded = isUploaded;
         await _dbContext.SaveChangesAsync();
     }
 }

@@ -63,11 +63,11 @@ public class ReboundRepositoryTests : IDisposable
     }
 
     [Fact]
-    public async Task SetIdUploadedAsync_Saves_The_Flag_Of_That_Bill()
+    public async Task SetIsUploadedAsync_Saves_The_Flag_Of_That_Bill()
     {
         Assert.False((await _billRepository.GetByBillNoAsync("WT-001")).IsUploaded);
-        await _billRepository.SetIdUploadedAsync("WT-001", true);
-        await _billRepository.SetIdUploadedAsync("NONE", true);
+        await _billRepository.SetIsUploadedAsync("WT-001", true);
+        await _billRepository.SetIsUploadedAsync("NONE", true);
 
         Assert.True((await _billRepository.GetByBillNoAsync("WT-001")).IsUploaded);
         using var freshContext = NewContext();

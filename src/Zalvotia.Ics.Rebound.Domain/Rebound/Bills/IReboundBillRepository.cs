@@ -27,8 +27,8 @@ namespace Zalvotia.Ics.Rebound.Bills
         /// 根据委托单编号设置是否上传
         /// </summary>
         /// <param name="billNo"></param>
-        /// <param name="IsUploaded"></param>
+        /// <param name="isUploaded"></param>
         /// <returns></returns>
-        Task SetIdUploadedAsync(string billNo, bool IsUploaded);
+        Task SetIsUploadedAsync(string billNo, bool isUploaded);
     }
 }
