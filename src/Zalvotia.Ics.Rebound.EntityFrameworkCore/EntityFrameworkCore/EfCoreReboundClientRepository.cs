@@ -13,8 +13,8 @@ public class EfCoreReboundClientRepository : IReboundClientRepository
         _dbContext = dbContext;
     }
 
-    public Task<ReboundClient> GetAsync(string deviceNo)
+    public Task<ReboundClient> GetAsync(string name)
     {
-        return _dbContext.ReboundClients.FirstOrDefaultAsync(x => x.Name == deviceNo);
+        return _dbContext.ReboundClients.FirstOrDefaultAsync(x => x.Name == name);
     }
 }

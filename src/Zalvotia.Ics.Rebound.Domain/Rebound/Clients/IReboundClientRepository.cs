@@ -12,8 +12,8 @@ namespace Zalvotia.Ics.Rebound.Clients
         /// <summary>
         /// 根据名称获取数据
         /// </summary>
-        /// <param name="deviceNo"></param>
+        /// <param name="name"></param>
         /// <returns></returns>
-        Task<ReboundClient> GetAsync(string deviceNo);
+        Task<ReboundClient> GetAsync(string name);
     }
 }
