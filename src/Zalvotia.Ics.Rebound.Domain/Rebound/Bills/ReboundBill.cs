@@ -52,7 +52,7 @@ namespace Zalvotia.Ics.Rebound.Bills
                 Guid id, 
                 Guid? tenantId, 
                 string billNo, 
-                System.Guid projectId, 
+                Guid projectId, 
                 string projectName, 
                 string remark, 
                 bool isUploaded) : base(id)
